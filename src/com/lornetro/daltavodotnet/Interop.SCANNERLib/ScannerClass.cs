@@ -213,5 +213,21 @@ namespace SCANNERLib
         public virtual extern short Scan();
         [DispId(0x6c), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool WriteBinary([MarshalAs(UnmanagedType.IUnknown), In] object pField);
+        public virtual extern event _DScannerEvents_EndScanEventHandler EndScan;
+        public virtual extern event _DScannerEvents_OCRRecognizedEventHandler OCRRecognized;
+        public virtual extern event _DScannerEvents_OCRPDFAEventHandler OCRPDFA;
+        public virtual extern event _DScannerEvents_DirectScanedPageEventHandler DirectScanedPage;
+        public virtual extern event _DScannerEvents_DirectScanedAllPageEventHandler DirectScanedAllPage;
+        public virtual extern event _DScannerEvents_EndAllScanEventHandler EndAllScan;
+        public virtual extern event _DScannerEvents_ScanningErrorEventHandler ScanningError;
+        public virtual extern event _DScannerEvents_MMouseButtonDblClkEventHandler MMouseButtonDblClk;
+        public virtual extern event _DScannerEvents_MMouseButtonDownEventHandler MMouseButtonDown;
+        public virtual extern event _DScannerEvents_MMouseButtonUpEventHandler MMouseButtonUp;
+        public virtual extern event _DScannerEvents_OnMouseWheelEventHandler OnMouseWheel;
+        public virtual extern event _DScannerEvents_ClickEventHandler Click;
+        public virtual extern event _DScannerEvents_DblClickEventHandler DblClick;
+        public virtual extern event _DScannerEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event _DScannerEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event _DScannerEvents_MouseUpEventHandler MouseUp;
     }
 }
