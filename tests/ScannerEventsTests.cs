@@ -95,5 +95,13 @@ namespace SCANNERLib.Tests
             for (int i = 0; i < map.InterfaceMethods.Length; i++)
                 Assert.True(map.InterfaceMethods[i].GetCustomAttribute<DispIdAttribute>().Value == map.TargetMethods[i].GetCustomAttribute<DispIdAttribute>().Value, map.TargetMethods[i].Name);
         }
+
+        [Fact]
+        public void EveryScannerClassMemberIsImplementedByTheRuntime()
+        {
+            MethodImplAttributes runtime = MethodImplAttributes.InternalCall | MethodImplAttributes.Runtime;
+            foreach (MethodInfo method in typeof(ScannerClass).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                Assert.True((method.MethodImplementationFlags & runtime) == runtime, method.Name);
+        }
     }
 }

@@ -213,21 +213,37 @@ namespace SCANNERLib
         public virtual extern short Scan();
         [DispId(0x6c), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool WriteBinary([MarshalAs(UnmanagedType.IUnknown), In] object pField);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_EndScanEventHandler EndScan;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_OCRRecognizedEventHandler OCRRecognized;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_OCRPDFAEventHandler OCRPDFA;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_DirectScanedPageEventHandler DirectScanedPage;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_DirectScanedAllPageEventHandler DirectScanedAllPage;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_EndAllScanEventHandler EndAllScan;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_ScanningErrorEventHandler ScanningError;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MMouseButtonDblClkEventHandler MMouseButtonDblClk;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MMouseButtonDownEventHandler MMouseButtonDown;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MMouseButtonUpEventHandler MMouseButtonUp;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_OnMouseWheelEventHandler OnMouseWheel;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_ClickEventHandler Click;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_DblClickEventHandler DblClick;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MouseDownEventHandler MouseDown;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MouseMoveEventHandler MouseMove;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern event _DScannerEvents_MouseUpEventHandler MouseUp;
     }
 }
