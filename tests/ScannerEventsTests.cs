@@ -86,6 +86,19 @@ namespace SCANNERLib.Tests
 
             Assert.Equal(0, control.AdvisedSinkCount);
             Assert.Empty(received);
+
+            HookThroughAProviderThatIsNeverDisposed(control);
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+            Assert.Equal(0, control.AdvisedSinkCount);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void HookThroughAProviderThatIsNeverDisposed(ScannerControl control)
+        {
+            _DScannerEvents_Event events = (_DScannerEvents_Event)System.Activator.CreateInstance(typeof(_DScannerEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider, control);
+            events.EndScan += () => { };
+            Assert.Equal(1, control.AdvisedSinkCount);
         }
 
         [Fact]

@@ -112,9 +112,12 @@ namespace SCANNERLib
 
         #region Cleanup
 
-#pragma warning disable 0465 // Dispose() calls this Finalize, as the event providers of interop assemblies do
-        public void Finalize()
-#pragma warning restore 0465
+        ~_DScannerEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
         {
             lock (this)
             {

@@ -772,7 +772,7 @@ namespace SCANNERLib
         #region IDisposable Members
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
         #endregion
