@@ -52,10 +52,10 @@ namespace SCANNERLib
   [ComVisible(false)]
   public delegate void _DScannerEvents_MouseUpEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasName("stdole.OLE_YPOS_PIXELS")] int y);
   
-  [TypeLibType(((short)(4096)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
   [Guid("D1913FC4-615F-448D-A78D-1921405C63AC")]
   [ComImport()]
-  [InterfaceType(((short)(2)))]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _DScannerEvents
   {
     [DispId(1)]

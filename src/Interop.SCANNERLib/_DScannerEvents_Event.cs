@@ -2,7 +2,7 @@ namespace SCANNERLib
 {
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(_DScannerEvents), typeof(_DScannerEvents_EventProvider)), ComVisible(false), TypeLibType((short) 0x10)]
+    [ComEventInterface(typeof(_DScannerEvents), typeof(_DScannerEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DScannerEvents_Event
     {
         event _DScannerEvents_EndScanEventHandler EndScan;
