@@ -36,10 +36,8 @@ namespace SCANNERLib
         private void Init()
         {
             // Ask the connection point container for our connection point.
-            IConnectionPoint tmpConnectionPoint = null;
-            Guid tmpBaseGuid = new Guid(0xd1913fc4, 0x615f, 0x448d, 0xa7, 0x8d, 0x19, 0x21, 0x40, 0x5c, 0x63, 0xac);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpBaseGuid, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            Guid tmpBaseGuid = typeof(_DScannerEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpBaseGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
