@@ -125,8 +125,8 @@ namespace SCANNERLib
                 {
                     if (m_ConnectionPoint != null)
                     {
-                        int tmpKey = m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < tmpKey; i++)
+                        int tmpCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < tmpCount; i++)
                         {
                             _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);

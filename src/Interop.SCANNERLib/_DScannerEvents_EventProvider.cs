@@ -69,15 +69,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_ClickDelegate != null && tmpSinkHelper.m_ClickDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -114,15 +114,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_DblClickDelegate != null && tmpSinkHelper.m_DblClickDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -159,15 +159,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MouseDownDelegate != null && tmpSinkHelper.m_MouseDownDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -204,15 +204,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MouseMoveDelegate != null && tmpSinkHelper.m_MouseMoveDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -249,15 +249,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MouseUpDelegate != null && tmpSinkHelper.m_MouseUpDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -294,15 +294,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_EndScanDelegate != null && tmpSinkHelper.m_EndScanDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -339,15 +339,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_OCRRecognizedDelegate != null && tmpSinkHelper.m_OCRRecognizedDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -384,15 +384,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_OCRPDFADelegate != null && tmpSinkHelper.m_OCRPDFADelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -429,15 +429,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_DirectScanedPageDelegate != null && tmpSinkHelper.m_DirectScanedPageDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -474,15 +474,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_DirectScanedAllPageDelegate != null && tmpSinkHelper.m_DirectScanedAllPageDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -519,15 +519,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_EndAllScanDelegate != null && tmpSinkHelper.m_EndAllScanDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -564,15 +564,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_ScanningErrorDelegate != null && tmpSinkHelper.m_ScanningErrorDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -609,15 +609,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MMouseButtonDblClkDelegate != null && tmpSinkHelper.m_MMouseButtonDblClkDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -654,15 +654,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MMouseButtonDownDelegate != null && tmpSinkHelper.m_MMouseButtonDownDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -699,15 +699,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_MMouseButtonUpDelegate != null && tmpSinkHelper.m_MMouseButtonUpDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
@@ -744,15 +744,15 @@ namespace SCANNERLib
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int tmpKey = m_aEventSinkHelpers.Count;
-                    for (int i = 0; i < tmpKey; i++)
+                    int tmpCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < tmpCount; i++)
                     {
                         _DScannerEvents_SinkHelper tmpSinkHelper = (_DScannerEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (tmpSinkHelper.m_OnMouseWheelDelegate != null && tmpSinkHelper.m_OnMouseWheelDelegate.Equals(NewSink))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                            if (tmpKey <= 1)
+                            if (tmpCount <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
