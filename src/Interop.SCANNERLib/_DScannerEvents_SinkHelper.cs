@@ -55,22 +55,22 @@ namespace SCANNERLib
 				m_DblClickDelegate();
 		}
 
-		public void MouseDown(short a, short b, int c, int d)
+		public void MouseDown(short Button, short Shift, int x, int y)
 		{
 			if (m_MouseDownDelegate != null)
-				m_MouseDownDelegate(a, b, c, d);
+				m_MouseDownDelegate(Button, Shift, x, y);
 		}
 
-		public void MouseMove(short a, short b, int c, int d)
+		public void MouseMove(short Button, short Shift, int x, int y)
 		{
 			if (m_MouseMoveDelegate != null)
-				m_MouseMoveDelegate(a, b, c, d);
+				m_MouseMoveDelegate(Button, Shift, x, y);
 		}
 
-		public void MouseUp(short a, short b, int c, int d)
+		public void MouseUp(short Button, short Shift, int x, int y)
 		{
 			if (m_MouseUpDelegate != null)
-				m_MouseUpDelegate(a, b, c, d);
+				m_MouseUpDelegate(Button, Shift, x, y);
 		}
 
 		public void EndScan()
@@ -79,22 +79,22 @@ namespace SCANNERLib
 				m_EndScanDelegate();
 		}
 
-		public void OCRRecognized(bool a)
+		public void OCRRecognized(bool bSuccess)
 		{
 			if (m_OCRRecognizedDelegate != null)
-				m_OCRRecognizedDelegate(a);
+				m_OCRRecognizedDelegate(bSuccess);
 		}
 
-		public void OCRPDFA(short a)
+		public void OCRPDFA(short iProgress)
 		{
 			if (m_OCRPDFADelegate != null)
-				m_OCRPDFADelegate(a);
+				m_OCRPDFADelegate(iProgress);
 		}
 
-		public void DirectScanedPage(string a)
+		public void DirectScanedPage(string strFileName)
 		{
 			if (m_DirectScanedPageDelegate != null)
-				m_DirectScanedPageDelegate(a);
+				m_DirectScanedPageDelegate(strFileName);
 		}
 
 		public void DirectScanedAllPage()
@@ -133,10 +133,10 @@ namespace SCANNERLib
 				m_MMouseButtonUpDelegate();
 		}
 
-		public void OnMouseWheel(bool a, bool b, bool c ,bool d, bool e, short f, short g, short h)
+		public void OnMouseWheel(bool bControlDown, bool bLButtonDown, bool bMButtonDown, bool bRButtonDown, bool bShitfDown, short iDelta, short iX, short iY)
 		{
 			if (m_OnMouseWheelDelegate != null)
-				m_OnMouseWheelDelegate(a, b ,c, d, e, f, g, h);
+				m_OnMouseWheelDelegate(bControlDown, bLButtonDown, bMButtonDown, bRButtonDown, bShitfDown, iDelta, iX, iY);
 		}
 		internal _DScannerEvents_SinkHelper()
 		{
